@@ -1,7 +1,6 @@
 using System.Linq;
 using Reliable.BusinessDomains.EnterpriseWebSites;
 using Reliable.BusinessDomains.FileUploads;
-using Reliable.BusinessDomains.Users;
 using RCWebViewDBLibrary.Database_Accessors;
 using RCWebViewDBLibrary.Models;
 

@@ -1,0 +1,7 @@
+namespace RCWebViewDBLibrary.Database_Accessors
+{
+    public interface IDatabaseAccessorProvider
+    {
+        IDatabaseAccessor GetDatabaseAccessor();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Reliable.BusinessDomains.EnterpriseWebSites
+{
+    public interface ISiteIdentity
+    {
+        int Id { get; }
+    }
+}
