@@ -1,0 +1,9 @@
+using Reliable.BusinessDomains.EnterpriseWebSites;
+
+namespace Example
+{
+    public class SiteIdentity : ISiteIdentity
+    {
+        public int Id { get; set; }
+    }
+}
