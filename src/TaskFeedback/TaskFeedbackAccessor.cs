@@ -12,16 +12,16 @@ namespace Reliable.DataPersistence.TaskFeedback
     /// </summary>
     public class TaskFeedbackAccessor : Reliable.BusinessDomains.TaskFeedback.ITaskFeedbackAccessor, Reliable.BusinessDomains.NavigationTrees.ITaskFeedbackAccessor
     {
-        private readonly ITaskFeedbackDatabaseContextProvider databaseContext;
+        private readonly ITaskFeedbackDatabaseContextProvider databaseContextProvider;
 
-        public TaskFeedbackAccessor(ITaskFeedbackDatabaseContextProvider databaseContext)
+        public TaskFeedbackAccessor(ITaskFeedbackDatabaseContextProvider databaseContextProvider)
         {
-            this.databaseContext = databaseContext;
+            this.databaseContextProvider = databaseContextProvider;
         }
 
         public int CreateAsyncStatus(string processId, int statusCode)
         {
-            using (ITaskFeedbackDatabaseContext db = databaseContext.GetContextForNewThread())
+            using (ITaskFeedbackDatabaseContext db = databaseContextProvider.GetContextForNewThread())
             {
                 AsyncStatus stat = new AsyncStatus
                 {
@@ -61,7 +61,7 @@ namespace Reliable.DataPersistence.TaskFeedback
         {
             int statusCode = -1;
             int progress = 0;
-            using (ITaskFeedbackDatabaseContext db = databaseContext.GetContextForNewThread())
+            using (ITaskFeedbackDatabaseContext db = databaseContextProvider.GetContextForNewThread())
             {
                 AsyncTask task = QueryTaskForProcess(db, processId);
 
@@ -80,7 +80,7 @@ namespace Reliable.DataPersistence.TaskFeedback
 
         public void UpdateLongRunningTask(string processId, int status, int progress)
         {
-            using (ITaskFeedbackDatabaseContext db = databaseContext.GetContextForNewThread())
+            using (ITaskFeedbackDatabaseContext db = databaseContextProvider.GetContextForNewThread())
             {
                 AsyncTask task = QueryTaskForProcess(db, processId);
                 if (task != null)
