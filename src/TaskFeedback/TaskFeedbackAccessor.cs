@@ -104,12 +104,12 @@ namespace Reliable.DataPersistence.TaskFeedback
         /// </summary>
         private AsyncTask QueryTaskForProcess(ITaskFeedbackDatabaseContext context, string processId)
         {
-            var stat = context.AsyncStatus().FirstOrDefault(@_ => @_.ProcessId == processId);
+            var stat = context.AsyncStatus().FirstOrDefault(status => status.ProcessId == processId);
             if (stat == null)
             {
                 return null;
             }
-            return context.AsyncTasks().FirstOrDefault(@_ => @_.AsyncStatusId == stat.Id);
+            return context.AsyncTasks().FirstOrDefault(task => task.AsyncStatusId == stat.Id);
         }
     }
 }
