@@ -1,8 +1,6 @@
 using System.Linq;
 using Reliable.BusinessDomains.EnterpriseWebSites;
 using Reliable.BusinessDomains.FileUploads;
-using RCWebViewDBLibrary.Database_Accessors;
-using RCWebViewDBLibrary.Models;
 
 namespace Reliable.DataPersistence.FileUploads
 {

@@ -1,4 +1,3 @@
-using System.Data.Linq;
 using System.Linq;
 using RCWebViewDBLibrary.Models;
 using RCWebViewDBLibrary.Database_Accessors;
